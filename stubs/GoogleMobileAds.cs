@@ -1,0 +1,48 @@
+// Plain stand-in for the Google Mobile Ads plugin: with no ad network, a load fills at once.
+using System;
+
+namespace GoogleMobileAds.Api {
+	public class AdRequest {
+		public class Builder {
+			public AdRequest Build() => new AdRequest();
+		}
+	}
+
+	public class Reward {}
+
+	public class InterstitialAd {
+		static InterstitialAd onScreen;
+		bool loaded;
+		public event EventHandler<EventArgs> OnAdClosed;
+
+		public InterstitialAd(string adUnitId) {}
+		public void LoadAd(AdRequest request) => loaded = true;
+		public bool IsLoaded() => loaded;
+
+		public void Show() {
+			loaded = false;
+			onScreen = this;
+		}
+
+		// The player's tap on close of the ad on screen.
+		public static void PlayerClose() {
+			onScreen?.OnAdClosed?.Invoke(onScreen, EventArgs.Empty);
+			onScreen = null;
+		}
+	}
+
+	public class RewardBasedVideoAd {
+		public static RewardBasedVideoAd Instance { get; } = new();
+		bool loaded;
+		public event EventHandler<Reward> OnAdRewarded;
+
+		public void LoadAd(AdRequest request, string adUnitId) => loaded = true;
+		public bool IsLoaded() => loaded;
+
+		// Watched to the end.
+		public void Show() {
+			loaded = false;
+			OnAdRewarded?.Invoke(this, new Reward());
+		}
+	}
+}
