@@ -23,7 +23,7 @@ public static class Example {
 		Console.WriteLine($"TileMasterField under {master.transform.parent.gameObject.name}; field scale {field.transform.localScale.x} x {field.transform.localScale.y}");
 
 		void Frames(string after) {
-			while (panel.GetComponent<ATween>() != null) Send("Update");
+			while (fade.GetComponent<ATween>() != null) Send("Update");
 			Console.WriteLine($"after {after}: alpha {image.color.a}, active {panel.activeSelf}");
 		}
 		Time.deltaTime = 0.1f;

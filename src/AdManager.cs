@@ -10,7 +10,7 @@ public class AdManager : MonoBehaviour {
 	public bool Givehim;
 
     const string InterstitialAdId = "ca-app-pub-0000000000000000/0000000000";
-	const string RewardVideoAdId = "";
+	const string RewardVideoAdId = "ca-app-pub-0000000000000000/0000000000";
 	public static AdManager Instance { get; set; }
 
 
@@ -53,7 +53,7 @@ public class AdManager : MonoBehaviour {
         request2 = new AdRequest.Builder().Build ();
 
         //load the Reward Based Video Ad
-        rewardBasedVideo.LoadAd (request2, string.Empty);
+        rewardBasedVideo.LoadAd (request2, RewardVideoAdId);
 
 		//Handle Reward  
 		rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
@@ -91,6 +91,7 @@ public class AdManager : MonoBehaviour {
 		if (rewardBasedVideo.IsLoaded ()) 
 		{
 			rewardBasedVideo.Show ();
+			rewardBasedVideo.LoadAd (request2, RewardVideoAdId);
 		
 		}
 	}

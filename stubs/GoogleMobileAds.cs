@@ -24,7 +24,7 @@ namespace GoogleMobileAds.Api {
 			onScreen = this;
 		}
 
-		// The player's tap on close of the ad on screen.
+		// The player closes the ad on screen.
 		public static void PlayerClose() {
 			onScreen?.OnAdClosed?.Invoke(onScreen, EventArgs.Empty);
 			onScreen = null;
@@ -36,7 +36,7 @@ namespace GoogleMobileAds.Api {
 		bool loaded;
 		public event EventHandler<Reward> OnAdRewarded;
 
-		public void LoadAd(AdRequest request, string adUnitId) => loaded = true;
+		public void LoadAd(AdRequest request, string adUnitId) => loaded = adUnitId != "";
 		public bool IsLoaded() => loaded;
 
 		// Watched to the end.

@@ -19,7 +19,7 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
-		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
+		public T GetComponent<T>() where T : Component => gameObject.components.Find(c => c is T) as T;
 	}
 
 	public class MonoBehaviour : Component {
@@ -46,8 +46,6 @@ namespace UnityEngine {
 			components.Add(c);
 			return c;
 		}
-
-		public T GetComponent<T>() where T : Component => components.Find(c => c is T) as T;
 
 		public void SendMessage(string methodName, object value = null) {
 			foreach (var c in components.ToArray()) {

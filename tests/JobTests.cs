@@ -53,13 +53,13 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void RewardVideoRewardsOnlyWhenLoaded() {
+	public void RewardVideoRewardsEachShow() {
 		var ads = Ads();
 		ads.ShowRewardVideo();
 		Assert.True(ads.Givehim);
 		ads.Givehim = false;
 		ads.ShowRewardVideo();
-		Assert.False(ads.Givehim);
+		Assert.True(ads.Givehim);
 	}
 
 	[Fact]
