@@ -12,11 +12,12 @@ namespace GoogleMobileAds.Api {
 
 	public class InterstitialAd {
 		static InterstitialAd onScreen;
+		string adUnitId;
 		bool loaded;
 		public event EventHandler<EventArgs> OnAdClosed;
 
-		public InterstitialAd(string adUnitId) {}
-		public void LoadAd(AdRequest request) => loaded = true;
+		public InterstitialAd(string adUnitId) => this.adUnitId = adUnitId;
+		public void LoadAd(AdRequest request) => loaded = adUnitId != "";
 		public bool IsLoaded() => loaded;
 
 		public void Show() {

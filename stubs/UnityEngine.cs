@@ -49,7 +49,7 @@ namespace UnityEngine {
 
 		public void SendMessage(string methodName, object value = null) {
 			foreach (var c in components.ToArray()) {
-				var m = c.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+				var m = c.GetType().GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance);
 				m?.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value });
 			}
 		}

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One class, as the scene is static.
 public class JobTests {
 	public JobTests() {
 		GameObject.scene.Clear();
