@@ -18,7 +18,7 @@ public class AdManager : MonoBehaviour {
 	InterstitialAd interstitialAd;
 	RewardBasedVideoAd rewardBasedVideo;
 	AdRequest request;
-	AdRequest request2;
+	AdRequest videoRequest;
 
 
 	void Awake() 
@@ -50,10 +50,10 @@ public class AdManager : MonoBehaviour {
 		rewardBasedVideo = RewardBasedVideoAd.Instance;
 
         //Create an Ad Request
-        request2 = new AdRequest.Builder().Build ();
+        videoRequest = new AdRequest.Builder().Build ();
 
         //load the Reward Based Video Ad
-        rewardBasedVideo.LoadAd (request2, RewardVideoAdId);
+        rewardBasedVideo.LoadAd (videoRequest, RewardVideoAdId);
 
 		//Handle Reward  
 		rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
@@ -91,7 +91,7 @@ public class AdManager : MonoBehaviour {
 		if (rewardBasedVideo.IsLoaded ()) 
 		{
 			rewardBasedVideo.Show ();
-			rewardBasedVideo.LoadAd (request2, RewardVideoAdId);
+			rewardBasedVideo.LoadAd (videoRequest, RewardVideoAdId);
 		
 		}
 	}

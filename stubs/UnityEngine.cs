@@ -1,5 +1,5 @@
-// Plain stand-in for the Unity engine, which is not rebuilt: a scene of objects with their
-// components, and only the members that the scripts, ATween and the start call.
+// Plain stand-in for the Unity engine: a scene of objects with their components, and only
+// the members that the scripts, ATween and the start call.
 using System.Collections.Generic;
 using System.Reflection;
 
