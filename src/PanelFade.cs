@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class PanelFade : MonoBehaviour {
 	Image image;
-	string cScene=string.Empty;
+	string nextScene=string.Empty;
 
 	// Use this for initialization
 	void Start () {
@@ -17,9 +17,9 @@ public class PanelFade : MonoBehaviour {
 		ATween.ValueTo(gameObject, ATween.Hash ("from", 1, "to", 0, "time",1,"onupdate", "OnUpdateTween","onupdatetarget",gameObject,"oncomplete","fadeOutover","oncompletetarget",gameObject));
 	}
 
-	public void fadeIn(string Cname=""){
+	public void fadeIn(string scene=""){
 		image = GetComponent<Image>();
-		cScene=Cname;
+		nextScene=scene;
 		image.color= new Color(0,0,0,0);
 		ATween.ValueTo(gameObject, ATween.Hash ("from", 0, "to", 1, "time",1,"onupdate", "OnUpdateTween","onupdatetarget",gameObject,"oncomplete","fadeInover","oncompletetarget",gameObject));
 
@@ -35,9 +35,9 @@ public class PanelFade : MonoBehaviour {
 	/// just before a load.
 	/// </summary>
 	void fadeInover(){
-		if(cScene!=string.Empty){
+		if(nextScene!=string.Empty){
 			Time.timeScale=1f;
-			Application.LoadLevel(cScene);
+			Application.LoadLevel(nextScene);
 		}
 	}
 	// Update is called once per frame
